@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+
+namespace IISLogViewer
+{
+    public partial class frmDistinctList : Form
+    {
+        public frmDistinctList()
+        {
+            InitializeComponent();
+        }
+
+        private void RTF_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Paging, Home, End and arrow keys pass through. Every other key is suppressed, so the
+            // text can be read but not edited.
+            if (e.KeyValue >= 34 && e.KeyValue <= 40) return;
+            if (e.KeyCode == Keys.Escape) this.Close();
+            if (e.Control && e.KeyValue == 65) RTF.SelectAll();
+            if (e.Control && e.KeyValue == 67) Clipboard.SetText(RTF.SelectedText);
+            e.SuppressKeyPress = true;
+
+        }
+    }
+}

@@ -13,10 +13,10 @@ namespace IISLogViewer
         {
             // Paging, Home, End and arrow keys pass through. Every other key is suppressed, so the
             // text can be read but not edited.
-            if (e.KeyValue >= 34 && e.KeyValue <= 40) return;
+            if (e.KeyCode >= Keys.PageUp && e.KeyCode <= Keys.Down) return;
             if (e.KeyCode == Keys.Escape) this.Close();
-            if (e.Control && e.KeyValue == 65) RTF.SelectAll();
-            if (e.Control && e.KeyValue == 67) Clipboard.SetText(RTF.SelectedText);
+            if (e.Control && e.KeyCode == Keys.A) RTF.SelectAll();
+            if (e.Control && e.KeyCode == Keys.C) Clipboard.SetText(RTF.SelectedText);
             e.SuppressKeyPress = true;
 
         }

@@ -41,11 +41,11 @@ namespace IISLogViewer
         }
 
         /// <summary>
-        /// True only when the text both starts and ends with a single quote.
+        /// True only when the text both starts and ends with a single quote, a lone quote being no pair.
         /// </summary>
         public static bool HasApostroph(this String s)
         {
-            return s.StartsWith("\'") && s.EndsWith("\'");
+            return s.Length > 1 && s.StartsWith("\'") && s.EndsWith("\'");
         }
         /// <summary>
         /// Strips one surrounding pair of single quotes, e.g. 'abc' gives abc; other text is

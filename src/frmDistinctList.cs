@@ -16,7 +16,7 @@ namespace IISLogViewer
             if (e.KeyCode >= Keys.PageUp && e.KeyCode <= Keys.Down) return;
             if (e.KeyCode == Keys.Escape) this.Close();
             if (e.Control && e.KeyCode == Keys.A) RTF.SelectAll();
-            if (e.Control && e.KeyCode == Keys.C) Clipboard.SetText(RTF.SelectedText);
+            if (e.Control && e.KeyCode == Keys.C && RTF.SelectionLength > 0) Clipboard.SetText(RTF.SelectedText);
             e.SuppressKeyPress = true;
 
         }

@@ -39,6 +39,7 @@ namespace IISLogViewer.Tests
             Assert.Equal("abc", "'abc'".NoApostroph());
             Assert.False("'abc".HasApostroph());
             Assert.Equal("'abc", "'abc".NoApostroph());
+            Assert.Equal("'", "'".NoApostroph());
         }
 
         [Fact]

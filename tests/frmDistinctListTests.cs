@@ -21,6 +21,7 @@ namespace IISLogViewer.Tests
             form.RTF.Text = "a.log (1.5 KB)\nb.log (3 Bytes)";
             form.Show();
 
+            Assert.True(Suppressed(form, Keys.Control | Keys.C));
             Assert.True(Suppressed(form, Keys.X));
             Assert.False(Suppressed(form, Keys.PageUp));
             Assert.False(Suppressed(form, Keys.Shift | Keys.Down));

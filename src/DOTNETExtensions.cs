@@ -8,7 +8,7 @@ namespace IISLogViewer
     /// </summary>
     public static class DOTNETExtensions
     {
-        public static string Title(this System.IO.FileInfo fi)
+        public static string Title(this FileInfo fi)
         {
             return fi.Name + "(" + fi.Length + ")";
         }

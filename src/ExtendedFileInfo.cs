@@ -29,7 +29,7 @@ namespace IISLogViewer
         {
             get
             {
-                double iSize = System.Convert.ToDouble(_fi.Length);
+                double iSize = _fi.Length;
                 if (iSize > Math.Pow(1024, 3))
                 {
                     iSize = iSize / Math.Pow(1024, 3);
